@@ -1,0 +1,103 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+
+/// <summary>
+/// Builds 199 floors 3.6 units apart in a four-step cycle: centre, left at -70, centre, right at
+/// 70.
+/// </summary>
+[Serializable]
+public class CreadorEntreplantas : MonoBehaviour
+{
+	public GameObject prefab_entreplanta;
+
+	public GameObject padre_entreplantas;
+
+	private int cont = new int();
+
+	private int nivel;
+
+	private GameObject[] array_entreplantas_validas_ordenado;
+
+	public CreadorEntreplantas()
+	{
+		nivel = 1;
+	}
+
+	public virtual GameObject[] GetArrayEntreplantas()
+	{
+		return array_entreplantas_validas_ordenado;
+	}
+
+	public virtual void Awake()
+	{
+		// Only the centre floors are stored, indexed by nivel - 1. With 199 floors the cycle
+		// yields 100 centre floors (0,2,4,...,198), filling exactly the 100 slots.
+		array_entreplantas_validas_ordenado = (GameObject[])new UnityScript.Lang.Array(100).ToBuiltin(typeof(GameObject));
+		for (int cnt = 0; cnt < 199; cnt++)
+		{
+			float posicion;
+			posicion = default(float);
+			posicion = cnt * 3.6f;
+			GameObject entreplanta;
+			entreplanta = (GameObject)UnityEngine.Object.Instantiate(prefab_entreplanta, new Vector3(0f, posicion, 0f), Quaternion.identity);
+			EntreplantaManager entreplanta_manager;
+			entreplanta_manager = (EntreplantaManager)entreplanta.GetComponent(typeof(EntreplantaManager));
+			// Only centre floors get a level number starting at 1; side floors get -1 and are left
+			// out of the array.
+			if ((cont == 0) || (cont == 2))
+			{
+				float x;
+				x = 0;
+				Vector3 position;
+				position = entreplanta.transform.position;
+				position.x = x;
+				entreplanta.transform.position = position;
+				entreplanta_manager.SetNivel(nivel);
+				array_entreplantas_validas_ordenado[nivel - 1] = entreplanta;
+				nivel++;
+			}
+			else if (cont == 1)
+			{
+				float x2;
+				x2 = -70;
+				Vector3 position2;
+				position2 = entreplanta.transform.position;
+				position2.x = x2;
+				entreplanta.transform.position = position2;
+				entreplanta_manager.SetNivel(-1);
+			}
+			else if (cont == 3)
+			{
+				float x3;
+				x3 = 70;
+				Vector3 position3;
+				position3 = entreplanta.transform.position;
+				position3.x = x3;
+				entreplanta.transform.position = position3;
+				entreplanta_manager.SetNivel(-1);
+			}
+			cont++;
+			// Wraps cont after 3 so the pattern repeats every four floors.
+			if (cont > 3)
+			{
+				cont = 0;
+			}
+			float z;
+			z = 6;
+			Vector3 position4;
+			position4 = entreplanta.transform.position;
+			position4.z = z;
+			entreplanta.transform.position = position4;
+			entreplanta.name = RuntimeServices.op_Addition("EntreplantaPlayer_", cnt);
+			entreplanta.transform.parent = padre_entreplantas.transform;
+			// altura is 0.2 above the floor's base; floor 10 sits at y 36 with altura 36.2.
+			entreplanta_manager.altura = posicion + 0.2f;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,27 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class EscenaPresentacion : MonoBehaviour
+{
+	public virtual void Start()
+	{
+		StartCoroutine_Auto(CargarEscena());
+	}
+
+	/// <summary>
+	/// Splash screen: waits 3 seconds, then loads the main scene.
+	/// </summary>
+	public virtual IEnumerator CargarEscena()
+	{
+		yield return new WaitForSeconds(3f);
+		Application.LoadLevel("Escena_Principal");
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -17,7 +17,7 @@ public class ArmaContinua : MonoBehaviour
     /// <summary>
     /// Script de 'respawn'.
     /// </summary>
-    private GestorRespawn script_respawn;
+    private DesactivarAutomatico script_respawn;
 
     /// <summary>
     /// Distancia de ray.
@@ -39,8 +39,8 @@ public class ArmaContinua : MonoBehaviour
     public void Start()
     {
         // Respawn is called only for objects tagged "Shuriken", so only those need a
-        // GestorRespawn.
-        script_respawn = (GestorRespawn) GetComponent(typeof(GestorRespawn));
+        // DesactivarAutomatico.
+        script_respawn = (DesactivarAutomatico) GetComponent(typeof(DesactivarAutomatico));
     }
 
     /// <summary>

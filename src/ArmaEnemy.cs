@@ -104,10 +104,10 @@ public class ArmaEnemy : MonoBehaviour
                 if (explosivo)
                 {
                     // Explosive weapons show the explosion on themselves and respawn only if they
-                    // have a GestorRespawn; others stay where they are.
+                    // have a DesactivarAutomatico; others stay where they are.
                     EfectoExplosion(gameObject);
-                    if (gameObject.GetComponent(typeof(GestorRespawn)))
-                        ((GestorRespawn) gameObject.GetComponent(typeof(GestorRespawn))).Respawn();
+                    if (gameObject.GetComponent(typeof(DesactivarAutomatico)))
+                        ((DesactivarAutomatico) gameObject.GetComponent(typeof(DesactivarAutomatico))).Respawn();
                 }
                 // muerte bola si no está muerta ya
                 if ( ! script_control_player.GetEstaMuerto()) {

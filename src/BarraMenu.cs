@@ -89,7 +89,7 @@ public class BarraMenu : MonoBehaviour {
 			 					
 			if(boton_logros_pulsado==chk){						// Comprobar si se ha pulsado el boton logros	
 				
-				StartCoroutine(CargarEscena("ESCENA_LOGROS_Y_ESTADISTICAS"));	
+				StartCoroutine(CargarEscena("Escena_Logros"));	
 			
 			}else if(boton_options_pulsado==chk){				// Comprobar si se ha pulsado el boton opciones
 				
@@ -115,7 +115,7 @@ public class BarraMenu : MonoBehaviour {
 	public void DesactivarBotones(){
 
 		// Only the main menu hides these buttons. Every other scene keeps all four visible.
-		if(Application.loadedLevelName == "MENU_PRINCIPAL"){		// Si el nivel actual es el del menú principal
+		if(Application.loadedLevelName == "Escena_Principal"){		// Si el nivel actual es el del menú principal
 						
 
 			boton_menu_principal.gameObject.SetActive(false);		// Se oculta el botón menú principal en el menú principal
@@ -127,7 +127,7 @@ public class BarraMenu : MonoBehaviour {
 	
 	public void AccionesBotonMenuPrincipal(){
 		
-		StartCoroutine(CargarEscena("ESCENA_INTERMEDIA_INTERSTICIAL"));
+		StartCoroutine(CargarEscena("Escena_Intermedia_Intersticial"));
 		
 	}// Fin método AccionesBotonMenuPrincipal
 		
@@ -138,11 +138,11 @@ public class BarraMenu : MonoBehaviour {
 	public void AccionesBotonAtras(){
 		
 		if(Application.loadedLevelName == "ESCENA_SELECCION_COCHE" ||
-		    Application.loadedLevelName == "ESCENA_LOGROS_Y_ESTADISTICAS" ||
+		    Application.loadedLevelName == "Escena_Logros" ||
 		      Application.loadedLevelName == "MENU_OPTIONS" ||
 		        Application.loadedLevelName == "MENU_CIRCUITOS"){			
 				
-					StartCoroutine(CargarEscena("ESCENA_INTERMEDIA_INTERSTICIAL"));
+					StartCoroutine(CargarEscena("Escena_Intermedia_Intersticial"));
 				
 		}else if(Application.loadedLevelName == "MENU_OPTIONS_CONTROL_SETTINGS"){
 			

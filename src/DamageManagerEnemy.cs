@@ -12,7 +12,7 @@ using UnityEngine;
 		
 		private GameLogic script_gamelogic;
 		
-		private bc script_respawn;
+		private DesactivarAutomatico script_respawn;
 		private ItemsManager script_item_manager;
 		
 		private bool muriendo = false;
@@ -25,7 +25,7 @@ using UnityEngine;
 			sonido_enemy = (AudioSource)GameObject.Find("SonidoEnemy").GetComponent(typeof(AudioSource));
 			script_pool_manager = (PoolManager)GameObject.Find("PoolManager").GetComponent(typeof(PoolManager));
 			script_gamelogic = (GameLogic)GameObject.Find("GameLogic").GetComponent(typeof(GameLogic));
-			script_respawn = (bc)GetComponent(typeof(bc));
+			script_respawn = (DesactivarAutomatico)GetComponent(typeof(DesactivarAutomatico));
 			script_item_manager = (ItemsManager)GameObject.Find("Items").GetComponent(typeof(ItemsManager));
 		}
 		public virtual void AplicarDamage ( int damage  ){

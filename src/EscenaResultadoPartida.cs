@@ -28,6 +28,7 @@ public class EscenaResultadoPartida : MonoBehaviour
         EstablecerRecordEscenario();
         EstablecerRangoNinja();
         AjustarGUI();
+        EstablecerTexturaEscenario();
     }
 
     public virtual void Update()

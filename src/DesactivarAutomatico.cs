@@ -6,7 +6,7 @@ using UnityScript.Lang;
 /// Returns a pooled object to its spawn point once Lifetime seconds pass, unless infinito is set.
 /// </summary>
 [Serializable]
-public class bc : MonoBehaviour
+public class DesactivarAutomatico : MonoBehaviour
 {
 	private Transform PuntoRespawn;
 

@@ -1,0 +1,47 @@
+// Starts the game at a scene through the example host, with its own preferences file, and runs
+// the host's commands, returning what they print.
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public sealed class Partida : IDisposable
+{
+	readonly StringWriter salida = new StringWriter();
+
+	public readonly string Prefs = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid().ToString("N") + ".txt");
+
+	public Partida(string escena, bool tactil = false, Action antes = null)
+	{
+		VariablesGlobales.reproducir_musica_menus = true;
+		VariablesGlobales.puntuacion = 0;
+		VariablesGlobales.nivel = 0;
+		antes?.Invoke();
+		Host.Iniciar(escena, tactil, Prefs, salida);
+	}
+
+	/// <summary>Runs the commands and returns what they printed.</summary>
+	public string Ejecutar(params string[] comandos)
+	{
+		int inicio = salida.GetStringBuilder().Length;
+		foreach (string comando in comandos)
+		{
+			Host.Ejecutar(comando);
+		}
+		return salida.ToString().Substring(inicio);
+	}
+
+	public string Todo { get { return salida.ToString(); } }
+
+	public static T Script<T>(string objeto) where T : Component
+	{
+		return GameObject.Find(objeto).GetComponent<T>();
+	}
+
+	public void Dispose()
+	{
+		File.Delete(Prefs);
+	}
+}

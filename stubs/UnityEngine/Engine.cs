@@ -64,6 +64,7 @@ namespace UnityEngine
 			scripts.Clear();
 			corrutinas.Clear();
 			por_destruir.Clear();
+			Physics.colisionadores.Clear();
 			dibujado.Clear();
 			escena_pendiente = null;
 			acumulado_fisica = 0;
@@ -114,6 +115,7 @@ namespace UnityEngine
 			foreach (Component c in raiz.componentes)
 			{
 				scripts.Remove(c as MonoBehaviour);
+				Physics.colisionadores.Remove(c as Collider);
 			}
 			foreach (Transform hijo in raiz.transform.hijos)
 			{
@@ -143,6 +145,10 @@ namespace UnityEngine
 		internal static void ComponenteAnadido(Component c)
 		{
 			MonoBehaviour mb = c as MonoBehaviour;
+			if (c is Collider colisionador && !c.gameObject.prefab)
+			{
+				Physics.colisionadores.Add(colisionador);
+			}
 			if (mb == null || c.gameObject.prefab)
 			{
 				return;
@@ -248,6 +254,29 @@ namespace UnityEngine
 			}
 		}
 
+		internal static void SinMensajes(Action accion)
+		{
+			List<GameObject> previos = construidos;
+			construidos = new List<GameObject>();
+			try
+			{
+				accion();
+			}
+			finally
+			{
+				construidos = previos;
+			}
+		}
+
+		internal static void DespertarCopia(GameObject go)
+		{
+			construidos?.Add(go);
+			if (construidos == null && go.activeInHierarchy)
+			{
+				Despertar(go);
+			}
+		}
+
 		internal static void DestruirAlFinal(Object obj)
 		{
 			por_destruir.Add(obj);
@@ -260,6 +289,7 @@ namespace UnityEngine
 			foreach (Component c in go.componentes)
 			{
 				c.destruido = true;
+				Physics.colisionadores.Remove(c as Collider);
 				if (c is MonoBehaviour mb)
 				{
 					scripts.Remove(mb);
@@ -377,9 +407,12 @@ namespace UnityEngine
 			while (acumulado_fisica >= Time.fixedDeltaTime - 1e-6)
 			{
 				acumulado_fisica -= Time.fixedDeltaTime;
+				Time.en_fisica = true;
 				Todos("FixedUpdate");
+				Time.en_fisica = false;
 			}
 			Todos("Update");
+			Physics.Disparadores();
 			foreach (Coroutine c in corrutinas.ToArray())
 			{
 				if (c.terminada || c.dueno.destruido)
@@ -410,6 +443,7 @@ namespace UnityEngine
 					c.destruido = true;
 					c.gameObject.componentes.Remove(c);
 					scripts.Remove(c as MonoBehaviour);
+					Physics.colisionadores.Remove(c as Collider);
 				}
 			}
 			por_destruir.Clear();

@@ -8,7 +8,23 @@ namespace UnityEngine
 {
 	public partial class Object
 	{
-		public string name { get; set; }
+		string nombre;
+
+		public string name
+		{
+			get { return this is Component c && c.gameObject != null ? c.gameObject.name : nombre; }
+			set
+			{
+				if (this is Component c && c.gameObject != null)
+				{
+					c.gameObject.name = value;
+				}
+				else
+				{
+					nombre = value;
+				}
+			}
+		}
 
 		internal bool destruido;
 
@@ -41,7 +57,6 @@ namespace UnityEngine
 		internal bool activo = true;
 		internal bool prefab;
 		internal bool conservar;
-		internal bool despierto;
 
 		public string tag { get; set; } = "Untagged";
 

@@ -13,8 +13,13 @@ public sealed class Partida : IDisposable
 
 	public readonly string Prefs = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid().ToString("N") + ".txt");
 
-	public Partida(string escena, bool tactil = false, Action antes = null)
+	/// <param name="guardado">key=value lines written to the preferences file before the start.</param>
+	public Partida(string escena, bool tactil = false, Action antes = null, string[] guardado = null)
 	{
+		if (guardado != null)
+		{
+			File.WriteAllLines(Prefs, guardado);
+		}
 		VariablesGlobales.reproducir_musica_menus = true;
 		VariablesGlobales.puntuacion = 0;
 		VariablesGlobales.nivel = 0;

@@ -99,7 +99,7 @@ namespace UnityEngine
 				construidos = null;
 				foreach (GameObject go in nuevos)
 				{
-					if (!go.prefab && !go.destruido && go.activeInHierarchy)
+					if (go.transform.padre == null && !go.prefab && !go.destruido && go.activeInHierarchy)
 					{
 						Despertar(go);
 					}

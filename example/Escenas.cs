@@ -12,6 +12,7 @@ public static partial class Escenas
 		Engine.RegistrarEscena("Escena_Logros", Logros);
 		Engine.RegistrarEscena("Escena_Resultado_Partida", ResultadoPartida);
 		Engine.RegistrarEscena("Escena_Intermedia_Intersticial", IntermediaIntersticial);
+		Engine.RegistrarEscena("Escena_Juego", Juego);
 	}
 
 	static GameObject Objeto(string nombre, GameObject padre = null)

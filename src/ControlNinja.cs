@@ -148,14 +148,18 @@ public class ControlNinja : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// While dead, touch input is ignored and only gravity moves the body; x and z are zeroed so
-	/// the corpse falls straight down. The death pose is re-applied every frame.
+	/// While alive, a touch screen drives the ninja through ControlTouch and any other device
+	/// through ControlPC. While dead, input is ignored and only gravity moves the body; x and z are
+	/// zeroed so the corpse falls straight down. The death pose is re-applied every frame.
 	/// </summary>
 	void Update ()
 	{
 		if (!esta_muerto)
 		{
-			ControlTouch();
+			if (Input.touchSupported)
+				ControlTouch();
+			else
+				ControlPC();
 		}
 		else
 		{

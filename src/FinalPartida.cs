@@ -90,8 +90,9 @@ public class FinalPartida : MonoBehaviour
 		yield return new WaitForSeconds(0.7f);
 		gui_fin_partida.SetActive(true);
 		yield return new WaitForSeconds(3f);
-		// Total delay before the scene change is t + 0.7 + 3 seconds, 4.7 with t = 1.
-		Application.LoadLevel("Escena_Intermedia_Intersticial");
+		// Total delay before the scene change is t + 0.7 + 3 seconds, 4.7 with t = 1. The results
+		// scene comes first; its back button leads on to the interstitial.
+		Application.LoadLevel("Escena_Resultado_Partida");
 	}
 
 	public virtual void Main()

@@ -403,6 +403,7 @@ namespace UnityEngine
 					}
 				}
 			}
+			Physics.Disparadores();
 			acumulado_fisica += Time.deltaTime;
 			while (acumulado_fisica >= Time.fixedDeltaTime - 1e-6)
 			{
@@ -412,7 +413,6 @@ namespace UnityEngine
 				Time.en_fisica = false;
 			}
 			Todos("Update");
-			Physics.Disparadores();
 			foreach (Coroutine c in corrutinas.ToArray())
 			{
 				if (c.terminada || c.dueno.destruido)

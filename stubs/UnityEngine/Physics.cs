@@ -93,12 +93,12 @@ namespace UnityEngine
 				Vector3 bmin = Vector3.Min(min, min + paso), bmax = Vector3.Max(max, max + paso);
 				foreach (Collider c in Physics.Colisionadores())
 				{
-					if (c == this || c is CharacterController)
+					if (c == this || c is CharacterController || !c.Solido)
 					{
 						continue;
 					}
 					c.Caja(out Vector3 cmin, out Vector3 cmax);
-					if (!Solapan(bmin, bmax, cmin, cmax) || Solapan(min, max, cmin, cmax) || !c.Solido)
+					if (!Solapan(bmin, bmax, cmin, cmax) || Solapan(min, max, cmin, cmax))
 					{
 						continue;
 					}
@@ -126,7 +126,7 @@ namespace UnityEngine
 			{
 				foreach (Collider c in Physics.Colisionadores())
 				{
-					if (c != this && c.isTrigger && c.Solapa(this) && c.Activo)
+					if (c != this && c.isTrigger && c.Activo && c.Solapa(this))
 					{
 						ahora.Add(c);
 					}
@@ -203,7 +203,9 @@ namespace UnityEngine
 		}
 
 		/// <summary>The nearest collider that the ray enters within the distance; one that holds the origin is passed over.</summary>
-		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float distance, int layerMask = -1)
+		public const int DefaultRaycastLayers = ~(1 << 2);
+
+		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float distance, int layerMask = DefaultRaycastLayers)
 		{
 			hitInfo = new RaycastHit();
 			Vector3 dir = direction;

@@ -39,7 +39,7 @@ namespace UnityEngine
 			Salida.Flush();
 		}
 
-		public static void Error(Exception e)
+		internal static void Error(Exception e)
 		{
 			while (e is TargetInvocationException && e.InnerException != null)
 			{
@@ -302,7 +302,7 @@ namespace UnityEngine
 			}
 		}
 
-		public static object Enviar(MonoBehaviour mb, string mensaje, params object[] argumentos)
+		internal static object Enviar(MonoBehaviour mb, string mensaje, params object[] argumentos)
 		{
 			MethodInfo m = Metodo(mb.GetType(), mensaje, argumentos.Length);
 			if (m == null)
@@ -339,11 +339,6 @@ namespace UnityEngine
 			}
 			metodos[(tipo, nombre)] = m;
 			return m;
-		}
-
-		public static bool Tiene(MonoBehaviour mb, string mensaje, int parametros)
-		{
-			return Metodo(mb.GetType(), mensaje, parametros) != null;
 		}
 
 		static bool Vivo(MonoBehaviour mb)

@@ -161,8 +161,6 @@ namespace UnityEngine
 	public struct RaycastHit
 	{
 		public Collider collider { get; internal set; }
-
-		public float distance { get; internal set; }
 	}
 
 	public struct LayerMask
@@ -221,7 +219,7 @@ namespace UnityEngine
 				if (Entrada(origin, dir, min, max, out float t) && t <= mejor)
 				{
 					mejor = t;
-					hitInfo = new RaycastHit { collider = c, distance = t };
+					hitInfo = new RaycastHit { collider = c };
 				}
 			}
 			return hitInfo.collider != null;

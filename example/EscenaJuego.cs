@@ -64,6 +64,13 @@ public static partial class Escenas
 		arma.damage = 100;
 	}
 
+	static void Giro(GameObject go, float distancia, int dano = 100)
+	{
+		ArmaContinua arma = go.AddComponent<ArmaContinua>();
+		arma.distancia_raycast = distancia;
+		arma.damage = dano;
+	}
+
 	static ArmaEnemy Filo(GameObject go, float distancia)
 	{
 		ArmaEnemy arma = go.AddComponent<ArmaEnemy>();
@@ -105,12 +112,12 @@ public static partial class Escenas
 		ninja.lanza = Pieza("lanza", ninja.brazos_lanza, 1f, 0f);
 		ninja.array_brazos_lanza_ataque_0 = Tres("brazos_lanza_ataque_0_", go, 4f);
 		ninja.brazos_lanza_ataque_1 = Pieza("brazos_lanza_ataque_1", go, 0.3f, 0.3f, false);
-		Golpe(ninja.brazos_lanza_ataque_1, 4f);
+		Giro(ninja.brazos_lanza_ataque_1, 4f);
 		ninja.brazos_baculo = Pieza("brazos_baculo", go, 0.2f, 0.3f, false);
 		ninja.baculo = Pieza("baculo", ninja.brazos_baculo, 0.8f, 0f);
 		ninja.array_brazos_baculo_ataque_0 = Tres("brazos_baculo_ataque_0_", go, 3.5f);
 		ninja.brazos_baculo_ataque_1 = Pieza("brazos_baculo_ataque_1", go, 0.3f, 0.3f, false);
-		Golpe(ninja.brazos_baculo_ataque_1, 3.5f);
+		Giro(ninja.brazos_baculo_ataque_1, 3.5f);
 		return go;
 	}
 
@@ -200,9 +207,7 @@ public static partial class Escenas
 	{
 		GameObject go = Objeto(nombre);
 		go.AddComponent<Shuriken>().velocidad = 20f;
-		ArmaContinua arma = go.AddComponent<ArmaContinua>();
-		arma.distancia_raycast = 1f;
-		arma.damage = dano;
+		Giro(go, 1f, dano);
 		go.AddComponent<DesactivarAutomatico>().Lifetime = 1.5f;
 		return go;
 	}

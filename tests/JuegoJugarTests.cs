@@ -1,17 +1,11 @@
 // Playing Escena_Juego: the start, keyboard and mouse and touch controls, the five weapons and
 // climbing to the next floor.
 using System.Linq;
-using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
 public class JuegoJugarTests
 {
-	static int Veces(string texto, string linea)
-	{
-		return Regex.Matches(texto, "^" + Regex.Escape(linea) + "$", RegexOptions.Multiline).Count;
-	}
-
 	static GameObject[] Activos(string nombre)
 	{
 		return Engine.Objetos().Where(go => go.name == nombre && go.activeInHierarchy).ToArray();
@@ -91,7 +85,7 @@ public class JuegoJugarTests
 		float cayendo = Jugador.position.y;
 		s += p.Ejecutar("button Jump", "wait 0.1");
 		Assert.True(Jugador.position.y < cayendo, "third jump y " + Jugador.position.y);
-		Assert.Equal(2, Veces(s, "sound SonidoSalto"));
+		Assert.Equal(2, Partida.Veces(s, "sound SonidoSalto"));
 	}
 
 	// Screen 1280x720: square buttons of 1280/8.5 on a bottom row at 720*0.015, jump 1.1 buttons

@@ -2,18 +2,12 @@
 // ninja's death and its results, level 100, the pool's smoke at an enemy's lifetime and the bosses.
 using System.IO;
 using System.Linq;
-using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
 public class JuegoPartidaTests
 {
 	static readonly string[] armas = { "ItemEspada", "ItemShuriken", "ItemLanza", "ItemBaculo", "ItemKunai" };
-
-	static int Veces(string texto, string linea)
-	{
-		return Regex.Matches(texto, "^" + Regex.Escape(linea) + "$", RegexOptions.Multiline).Count;
-	}
 
 	static string[] ArmasEnElSuelo()
 	{
@@ -119,7 +113,7 @@ public class JuegoPartidaTests
 		p.Ejecutar("wait 1.7");
 		Assert.NotNull(GameObject.Find("GUIFinPartida"));
 		Assert.DoesNotContain("scene", p.Ejecutar("wait 2.8"));
-		Assert.Equal(1, Veces(p.Ejecutar("wait 0.6", "wait 1"), "scene Escena_Resultado_Partida"));
+		Assert.Equal(1, Partida.Veces(p.Ejecutar("wait 0.6", "wait 1"), "scene Escena_Resultado_Partida"));
 		Assert.Contains("EXP=150", File.ReadAllLines(p.Prefs));
 	}
 

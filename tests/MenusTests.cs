@@ -1,16 +1,10 @@
 // The menu scenes: splash, intro, main menu, menu bar, achievements, results, the interstitial
 // scene and the background music.
-using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
 public class MenusTests
 {
-	static int Veces(string texto, string linea)
-	{
-		return Regex.Matches(texto, "^" + Regex.Escape(linea) + "$", RegexOptions.Multiline).Count;
-	}
-
 	[Fact]
 	public void Presentacion_PasaAlMenuPrincipalALos3Segundos()
 	{
@@ -24,8 +18,8 @@ public class MenusTests
 	{
 		using Partida p = new Partida("Escena_Intro");
 		string s = p.Ejecutar("click PULSE PARA CONTINUAR", "click PULSE PARA CONTINUAR", "click PULSE PARA CONTINUAR", "wait 2");
-		Assert.Equal(3, Veces(s, "sound Escena_Intro"));
-		Assert.Equal(1, Veces(s, "scene Escena_Principal"));
+		Assert.Equal(3, Partida.Veces(s, "sound Escena_Intro"));
+		Assert.Equal(1, Partida.Veces(s, "scene Escena_Principal"));
 	}
 
 	// The sound starts at the release and the load follows one second later, so a load triggered

@@ -2,6 +2,7 @@
 // the host's commands, returning what they print.
 using System;
 using System.IO;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -39,6 +40,12 @@ public sealed class Partida : IDisposable
 	}
 
 	public string Todo { get { return salida.ToString(); } }
+
+	/// <summary>How many lines of the output are exactly this line.</summary>
+	public static int Veces(string texto, string linea)
+	{
+		return Regex.Matches(texto, "^" + Regex.Escape(linea) + "$", RegexOptions.Multiline).Count;
+	}
 
 	public static T Script<T>(string objeto) where T : Component
 	{

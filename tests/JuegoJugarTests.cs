@@ -184,9 +184,8 @@ public class JuegoJugarTests
 		Assert.Empty(Enumerable.Range(0, 3).SelectMany(i => Activos(brazos + "_ataque_0_" + i)));
 	}
 
-	// The second attack (mouse 1, ControlATAQUE_2) of spear and staff shows its own arms and has to
-	// strike too. It does not yet: ControlNinja.Atacar arms nothing for it, and the scene gives
-	// these arms an Arma, which strikes only after ActivarArma.
+	// The second attack (mouse 1, ControlATAQUE_2) of spear and staff shows its own arms, which
+	// strike while shown: ControlNinja.Atacar arms nothing for it.
 	[Theory]
 	[InlineData(2, "brazos_lanza")]
 	[InlineData(3, "brazos_baculo")]

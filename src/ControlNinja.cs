@@ -257,7 +257,7 @@ public class ControlNinja : MonoBehaviour
 				brazos_espada_sablazo.SetActive(false);
 			}
 		}
-		else if (object.Equals(numero_arma_activa, 1))
+		else if (object.Equals(numero_arma_activa, 1) || object.Equals(numero_arma_activa, 4))
 		{
 			if (brazos_lanzar_shuriken.gameObject.renderer.material.color.a > 0)
 			{
@@ -666,6 +666,7 @@ public class ControlNinja : MonoBehaviour
 		
 		if (controller.isGrounded)
 		{
+			direccion.y = 0;
 			if (Mathf.Abs(Input.GetAxis("Horizontal")) > 0)
 				CambiarEstado("Corriendo");
 			else
@@ -755,6 +756,7 @@ public class ControlNinja : MonoBehaviour
 			// Landing clears the jump flag, so the next frame with no touches returns to the
 			// standing pose.
 			boton_SALTO_pulsado = false;
+			direccion.y = 0;
 			
 			int c = 0;
 	    	while (c < Input.touchCount)
@@ -925,9 +927,9 @@ public class ControlNinja : MonoBehaviour
 			
 		}
 		
-		// The fade runs every frame except one where both attack buttons fired. In that case the
-		// new attacks stay fully opaque for this frame.
-		if (!boton_ATAQUE_1_pulsado || !boton_ATAQUE_2_pulsado)
+		// The fade runs every frame where no attack button fired, so a new attack stays fully
+		// opaque for this frame.
+		if (!boton_ATAQUE_1_pulsado && !boton_ATAQUE_2_pulsado)
 		{
 			DesactivarBrazosArmaAtaqueProgresivamente();
 		}

@@ -113,8 +113,9 @@ using System.Collections;
 
 	/// <summary>
 	/// When the player has crossed to the other side the boss waits t seconds before turning,
-	/// giving the player a moment to escape; otherwise it faces its current heading at once. Its
-	/// heading always ends as the raw x offset to the player.
+	/// giving the player a moment to escape, and then runs at velocidad towards its new side;
+	/// otherwise it faces its current heading at once and heads along the raw x offset to the
+	/// player.
 	/// </summary>
 	public virtual IEnumerator EstablecerDireccion ( float t  ){ 
 		Vector3 dir = new Vector3(player.transform.position.x, 0f, 0f) - new Vector3(transform.position.x, 0f, 0f);
@@ -128,7 +129,7 @@ using System.Collections;
 			angulos = transform.localEulerAngles;
 			angulos.y = 0;
 			transform.localEulerAngles = angulos;
-			direccion = new Vector3(player.transform.position.x, 0f, 0f) - new Vector3(transform.position.x, 0f, 0f);
+			direccion.x = velocidad;
 		}
 		else if(dir.x < 0 && direccion_derecha)
 		{
@@ -138,7 +139,7 @@ using System.Collections;
 			angulos = transform.localEulerAngles;
 			angulos.y = 180;
 			transform.localEulerAngles = angulos;
-			direccion = new Vector3(player.transform.position.x, 0f, 0f) - new Vector3(transform.position.x, 0f, 0f);
+			direccion.x = -velocidad;
 		}
 		else
 		{

@@ -163,7 +163,7 @@ public class IAEnemyBoss_1 : MonoBehaviour {
 				direccion_derecha = true;
 				
 				transform.localEulerAngles = new Vector3(transform.localEulerAngles.x, 0, transform.localEulerAngles.z);
-				direccion= new Vector3(player.transform.position.x, 0, 0) - new Vector3(transform.position.x,0,0);
+				direccion.x = velocidad;
 				
 		}else{
 			if((dir.x < 0)&& (direccion_derecha == true)){
@@ -172,7 +172,7 @@ public class IAEnemyBoss_1 : MonoBehaviour {
 				direccion_derecha = false;
 				
 				transform.localEulerAngles = new Vector3(transform.localEulerAngles.x, 180, transform.localEulerAngles.z);
-				direccion= new Vector3(player.transform.position.x, 0, 0) - new Vector3(transform.position.x,0,0); 
+				direccion.x = -velocidad;
 			}else {
 				// Same side as before: keep the flags consistent with the current movement sign,
 				// then aim at the player again immediately.

@@ -28,9 +28,7 @@ public class Shuriken : MonoBehaviour
     /// </summary>
     public void Update()
     {
-        // Translate already works in local space, so the transformed direction is applied a second
-        // time; the path depends on the current rotation.
-        direccion = transform.TransformDirection(transform.right);
+        direccion = Vector3.right;
         transform.Translate(direccion * velocidad * Time.deltaTime);
     }
 

@@ -88,6 +88,19 @@ public class JuegoJugarTests
 		Assert.Equal(2, Partida.Veces(s, "sound SonidoSalto"));
 	}
 
+	// After standing a while on a side floor (from the first double jump of the climb), he walks
+	// off its ledge at x -19.5 and starts falling from rest.
+	[Fact]
+	public void Teclado_AlSalirDeUnSalienteCaeDesdeParado()
+	{
+		using Partida p = new Partida("Escena_Juego");
+		p.Ejecutar("axis Horizontal -1", "wait 2.75", "button Jump", "wait 0.3", "button Jump", "wait 1.2", "axis Horizontal 0", "wait 3");
+		Assert.Equal(4.6f, Jugador.position.y, 1);
+		p.Ejecutar("axis Horizontal 1", "wait 1.9");
+		Assert.True(Jugador.position.x > -19.5f, "x " + Jugador.position.x);
+		Assert.InRange(Jugador.position.y, 4f, 4.6f);
+	}
+
 	// Screen 1280x720: square buttons of 1280/8.5 on a bottom row at 720*0.015, jump 1.1 buttons
 	// above it and the pickup button (1280/10 wide) 2.5 buttons above it.
 	[Fact]
@@ -162,6 +175,8 @@ public class JuegoJugarTests
 		GameObject kunai = Lanzar(p, 4, "Kunai(Clone)");
 		Assert.InRange(VariablesGlobales.puntuacion, 2, 3);
 		Assert.True(kunai.activeSelf);
+		// The throwing arms have faded out.
+		Assert.Empty(Activos("brazos_lanzar_shuriken"));
 	}
 
 	// The first attack shows one of the three attack arms, strikes ahead and goes back to the

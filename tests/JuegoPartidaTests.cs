@@ -173,4 +173,20 @@ public class JuegoPartidaTests
 		Assert.Contains("sound SonidoMuertePlayer", p.Ejecutar("wait 2"));
 		Assert.InRange(boss.position.x, -3f, 3f);
 	}
+
+	// Set 20 units off, EnemyBoss_1 has ended its 5 s of strikes when it walks through the ninja;
+	// his double jump makes it jump before it turns, 0.5 s after passing him, in mid-air.
+	[Fact]
+	public void Jefe_GiraEnElAireSinPerderElSalto()
+	{
+		using Partida p = new Partida("Escena_Juego");
+		Partida.Script<PoolManager>("PoolManager").ActivarEnemyBoss_1(Partida.Script<EntreplantaManager>("EntreplantaPlayer_0").array_puntos_activacion[0]);
+		Transform boss = GameObject.Find("EnemyBoss_1").transform;
+		boss.position = new Vector3(-20f, boss.position.y, boss.position.z);
+		p.Ejecutar("wait 6.75", "button Jump", "wait 0.3", "button Jump", "wait 0.8");
+		Assert.True(boss.position.y > 5.5f, "boss y " + boss.position.y);
+		float x = boss.position.x;
+		p.Ejecutar("wait 0.5");
+		Assert.Equal(x - 1.5f, boss.position.x, 1);
+	}
 }

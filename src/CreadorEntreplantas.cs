@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
 
 /// <summary>
 /// Builds 199 floors 3.6 units apart in a four-step cycle: centre, left at -70, centre, right at
@@ -34,7 +32,7 @@ public class CreadorEntreplantas : MonoBehaviour
 	{
 		// Only the centre floors are stored, indexed by nivel - 1. With 199 floors the cycle
 		// yields 100 centre floors (0,2,4,...,198), filling exactly the 100 slots.
-		array_entreplantas_validas_ordenado = (GameObject[])new UnityScript.Lang.Array(100).ToBuiltin(typeof(GameObject));
+		array_entreplantas_validas_ordenado = new GameObject[100];
 		for (int cnt = 0; cnt < 199; cnt++)
 		{
 			float posicion;
@@ -90,7 +88,7 @@ public class CreadorEntreplantas : MonoBehaviour
 			position4 = entreplanta.transform.position;
 			position4.z = z;
 			entreplanta.transform.position = position4;
-			entreplanta.name = RuntimeServices.op_Addition("EntreplantaPlayer_", cnt);
+			entreplanta.name = "EntreplantaPlayer_" + cnt;
 			entreplanta.transform.parent = padre_entreplantas.transform;
 			// altura is 0.2 above the floor's base; floor 10 sits at y 36 with altura 36.2.
 			entreplanta_manager.altura = posicion + 0.2f;

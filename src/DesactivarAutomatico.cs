@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Returns a pooled object to its spawn point once Lifetime seconds pass, unless infinito is set.

@@ -1,15 +1,13 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class EscenaPresentacion : MonoBehaviour
 {
 	public virtual void Start()
 	{
-		StartCoroutine_Auto(CargarEscena());
+		StartCoroutine(CargarEscena());
 	}
 
 	/// <summary>

@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 using System;
 using System.Collections;
 using UnityEngine;
@@ -85,8 +84,8 @@ public class EscenaResultadoPartida : MonoBehaviour
     {
         // The record key is "Record_Escenario_" followed by the active challenge; the record is
         // only overwritten when it is strictly beaten, and an unsaved record reads as 0.
-        if (VariablesGlobales.nivel > PlayerPrefs.GetInt(RuntimeServices.op_Addition("Record_Escenario_", VariablesGlobales.desafio_activo)))
-            PlayerPrefs.SetInt(RuntimeServices.op_Addition("Record_Escenario_", VariablesGlobales.desafio_activo), VariablesGlobales.nivel);
+        if (VariablesGlobales.nivel > PlayerPrefs.GetInt("Record_Escenario_" + VariablesGlobales.desafio_activo))
+            PlayerPrefs.SetInt("Record_Escenario_" + VariablesGlobales.desafio_activo, VariablesGlobales.nivel);
     }
 
     public virtual void AjustarGUI()
@@ -96,7 +95,7 @@ public class EscenaResultadoPartida : MonoBehaviour
         guitext_texto_experiencia_conseguida.text = "Won EXP: ";
         guitext_texto_experiencia_total.text = "Total EXP: ";
         guitext_valor_nivel_dojo_alcanzado.text = VariablesGlobales.nivel.ToString();
-        guitext_valor_record_nivel_dojo_alcanzado.text = PlayerPrefs.GetInt(RuntimeServices.op_Addition("Record_Escenario_", VariablesGlobales.desafio_activo)).ToString();
+        guitext_valor_record_nivel_dojo_alcanzado.text = PlayerPrefs.GetInt("Record_Escenario_" + VariablesGlobales.desafio_activo).ToString();
         guitext_valor_experiencia_conseguida.text = experiencia_conseguida.ToString();
         guitext_valor_experiencia_total.text = experiencia_total.ToString();
     }

@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class FinalPartida : MonoBehaviour
@@ -60,7 +58,7 @@ public class FinalPartida : MonoBehaviour
 		if (!abriendo_paredes)
 		{
 			abriendo_paredes = true;
-			StartCoroutine_Auto(AbrirParedes(1f));
+			StartCoroutine(AbrirParedes(1f));
 		}
 		// For the first second the walls move toward each other at twice velocidad, then move
 		// apart at velocidad once abrir_paredes is set.

@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class GameLogic : MonoBehaviour
@@ -56,7 +54,7 @@ public class GameLogic : MonoBehaviour
 		if (script_control_player.GetEstaMuerto() && !fin_juego)
 		{
 			fin_juego = true;
-			StartCoroutine_Auto(FinalizarPartida(false));
+			StartCoroutine(FinalizarPartida(false));
 		}
 	}
 

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Holds shared UI strings in statics; they stay null until Start runs in some scene, so readers in

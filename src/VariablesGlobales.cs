@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Static state shared across scenes; values persist until reset, as GameLogic.Start does.

@@ -273,11 +273,6 @@ namespace UnityEngine
 			return c;
 		}
 
-		public Coroutine StartCoroutine_Auto(IEnumerator routine)
-		{
-			return StartCoroutine(routine);
-		}
-
 		public void StopAllCoroutines()
 		{
 			Engine.DetenerCorrutinas(this);

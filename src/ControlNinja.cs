@@ -23,11 +23,7 @@ public class ControlNinja : MonoBehaviour
 	public float velocidad;
 	public float velocidad_salto;
 
-	/// <summary>
-	/// Holds a boxed int. Every comparison uses object.Equals against an int literal, so only an
-	/// int value here matches any branch; a long or float with the same number matches none.
-	/// </summary>
-	private object numero_arma_activa;
+	private int numero_arma_activa;
 	private bool cayendo;
 	private bool bajar_plataforma;
 
@@ -137,7 +133,7 @@ public class ControlNinja : MonoBehaviour
 	{
 		// Starts with weapon 0, which shows the sheathed sword and hides all other arms.
 		numero_arma_activa = 0;
-		CambiarArma((int)numero_arma_activa);
+		CambiarArma(numero_arma_activa);
 
 		sound_espadazo = (AudioSource)GameObject.Find("SonidoEspadazoPlayer").GetComponent(typeof(AudioSource));
 		sound_salto = (AudioSource)GameObject.Find("SonidoSalto").GetComponent(typeof(AudioSource));
@@ -233,23 +229,21 @@ public class ControlNinja : MonoBehaviour
 	/// </summary>
 	public void DesactivarBrazosArmaAtaqueProgresivamente ()
 	{
-		if (object.Equals(numero_arma_activa, 0))
+		if (numero_arma_activa == 0)
 		{
 			if (sablazo.gameObject.renderer.material.color.a > 0)
 			{
 				// A rate of 3 per second takes a fully opaque slash to zero in about 0.33 s, for
 				// example 20 frames at 60 fps with 0.05 subtracted each frame.
-				float a = sablazo.gameObject.renderer.material.color.a-Time.deltaTime*3;
-				Color c = sablazo.gameObject.renderer.material.color;
-				c.a = a;
-				sablazo.gameObject.renderer.material.color = c;
+				Color color = sablazo.gameObject.renderer.material.color;
+				color.a -= Time.deltaTime*3;
+				sablazo.gameObject.renderer.material.color = color;
 				
 				// The sword arms fade at 5 per second, about 0.2 s from full alpha. Both are only
 				// disabled once the slash, which fades more slowly, has reached zero.
-				float h = brazos_espada_sablazo.gameObject.renderer.material.color.a-Time.deltaTime*5;
-				Color g = brazos_espada_sablazo.gameObject.renderer.material.color;
-				g.a = h;
-				brazos_espada_sablazo.gameObject.renderer.material.color = g;
+				color = brazos_espada_sablazo.gameObject.renderer.material.color;
+				color.a -= Time.deltaTime*5;
+				brazos_espada_sablazo.gameObject.renderer.material.color = color;
 			}
 			else
 			{
@@ -257,21 +251,20 @@ public class ControlNinja : MonoBehaviour
 				brazos_espada_sablazo.SetActive(false);
 			}
 		}
-		else if (object.Equals(numero_arma_activa, 1) || object.Equals(numero_arma_activa, 4))
+		else if (numero_arma_activa == 1 || numero_arma_activa == 4)
 		{
 			if (brazos_lanzar_shuriken.gameObject.renderer.material.color.a > 0)
 			{
-				float a = brazos_lanzar_shuriken.gameObject.renderer.material.color.a-Time.deltaTime*3;
-				Color c = brazos_lanzar_shuriken.gameObject.renderer.material.color;
-				c.a = a;
-				brazos_lanzar_shuriken.gameObject.renderer.material.color = c;
+				Color color = brazos_lanzar_shuriken.gameObject.renderer.material.color;
+				color.a -= Time.deltaTime*3;
+				brazos_lanzar_shuriken.gameObject.renderer.material.color = color;
 			}
 			else
 			{
 				brazos_lanzar_shuriken.SetActive(false);
 			}
 		}
-		else if (object.Equals(numero_arma_activa, 2))
+		else if (numero_arma_activa == 2)
 		{
 			// The spear and staff branches keep only the arms of the current attack type. The
 			// other set is switched off at once rather than faded. When tipo_de_ataque is still
@@ -284,20 +277,17 @@ public class ControlNinja : MonoBehaviour
 				{
 					// A rate of 7 per second takes about 0.14 s from alpha 1. All three variants
 					// fade together, though only one was made active by Atacar.
-					float a = array_brazos_lanza_ataque_0[0].gameObject.renderer.material.color.a-Time.deltaTime*7;
-					Color c = array_brazos_lanza_ataque_0[0].gameObject.renderer.material.color;
-					c.a = a;
-					array_brazos_lanza_ataque_0[0].gameObject.renderer.material.color = c;
+					Color color = array_brazos_lanza_ataque_0[0].gameObject.renderer.material.color;
+					color.a -= Time.deltaTime*7;
+					array_brazos_lanza_ataque_0[0].gameObject.renderer.material.color = color;
 
-					float h = array_brazos_lanza_ataque_0[1].gameObject.renderer.material.color.a-Time.deltaTime*7;
-					Color g = array_brazos_lanza_ataque_0[1].gameObject.renderer.material.color;
-					g.a = h;
-					array_brazos_lanza_ataque_0[1].gameObject.renderer.material.color = g;
+					color = array_brazos_lanza_ataque_0[1].gameObject.renderer.material.color;
+					color.a -= Time.deltaTime*7;
+					array_brazos_lanza_ataque_0[1].gameObject.renderer.material.color = color;
 
-					float b = array_brazos_lanza_ataque_0[2].gameObject.renderer.material.color.a-Time.deltaTime*7;
-					Color d = array_brazos_lanza_ataque_0[2].gameObject.renderer.material.color;
-					d.a = b;
-					array_brazos_lanza_ataque_0[2].gameObject.renderer.material.color = d;
+					color = array_brazos_lanza_ataque_0[2].gameObject.renderer.material.color;
+					color.a -= Time.deltaTime*7;
+					array_brazos_lanza_ataque_0[2].gameObject.renderer.material.color = color;
 				}
 				else
 				{
@@ -314,10 +304,9 @@ public class ControlNinja : MonoBehaviour
 
 				if (brazos_lanza_ataque_1.gameObject.renderer.material.color.a > 0)
 				{
-					float a = brazos_lanza_ataque_1.gameObject.renderer.material.color.a-Time.deltaTime*7;
-					Color c = brazos_lanza_ataque_1.gameObject.renderer.material.color;
-					c.a = a;
-					brazos_lanza_ataque_1.gameObject.renderer.material.color = c;
+					Color color = brazos_lanza_ataque_1.gameObject.renderer.material.color;
+					color.a -= Time.deltaTime*7;
+					brazos_lanza_ataque_1.gameObject.renderer.material.color = color;
 				}
 				else
 				{
@@ -326,27 +315,24 @@ public class ControlNinja : MonoBehaviour
 			}
 
 		}
-		else if (object.Equals(numero_arma_activa, 3))
+		else if (numero_arma_activa == 3)
 		{
 			if (tipo_de_ataque == 0)
 			{
 				brazos_baculo_ataque_1.SetActive(false);
 				if (array_brazos_baculo_ataque_0[0].gameObject.renderer.material.color.a > 0)
 				{
-					float a = array_brazos_baculo_ataque_0[0].gameObject.renderer.material.color.a-Time.deltaTime*7;
-					Color c = array_brazos_baculo_ataque_0[0].gameObject.renderer.material.color;
-					c.a = a;
-					array_brazos_baculo_ataque_0[0].gameObject.renderer.material.color = c;
+					Color color = array_brazos_baculo_ataque_0[0].gameObject.renderer.material.color;
+					color.a -= Time.deltaTime*7;
+					array_brazos_baculo_ataque_0[0].gameObject.renderer.material.color = color;
 
-					float h = array_brazos_baculo_ataque_0[1].gameObject.renderer.material.color.a-Time.deltaTime*7;
-					Color g = array_brazos_baculo_ataque_0[1].gameObject.renderer.material.color;
-					g.a = h;
-					array_brazos_baculo_ataque_0[1].gameObject.renderer.material.color = g;
+					color = array_brazos_baculo_ataque_0[1].gameObject.renderer.material.color;
+					color.a -= Time.deltaTime*7;
+					array_brazos_baculo_ataque_0[1].gameObject.renderer.material.color = color;
 
-					float b = array_brazos_baculo_ataque_0[2].gameObject.renderer.material.color.a-Time.deltaTime*7;
-					Color d = array_brazos_baculo_ataque_0[2].gameObject.renderer.material.color;
-					d.a = b;
-					array_brazos_baculo_ataque_0[2].gameObject.renderer.material.color = d;
+					color = array_brazos_baculo_ataque_0[2].gameObject.renderer.material.color;
+					color.a -= Time.deltaTime*7;
+					array_brazos_baculo_ataque_0[2].gameObject.renderer.material.color = color;
 				}
 				else
 				{
@@ -363,10 +349,9 @@ public class ControlNinja : MonoBehaviour
 
 				if (brazos_baculo_ataque_1.gameObject.renderer.material.color.a > 0)
 				{
-					float a = brazos_baculo_ataque_1.gameObject.renderer.material.color.a-Time.deltaTime*7;
-					Color c = brazos_baculo_ataque_1.gameObject.renderer.material.color;
-					c.a = a;
-					brazos_baculo_ataque_1.gameObject.renderer.material.color = c;
+					Color color = brazos_baculo_ataque_1.gameObject.renderer.material.color;
+					color.a -= Time.deltaTime*7;
+					brazos_baculo_ataque_1.gameObject.renderer.material.color = color;
 				}
 				else
 				{
@@ -400,19 +385,17 @@ public class ControlNinja : MonoBehaviour
 	/// </summary>
 	public void Atacar ()
 	{
-		if (object.Equals(numero_arma_activa, 0))
+		if (numero_arma_activa == 0)
 		{
 			sound_espadazo.PlayOneShot(sound_espadazo.clip, 1);
 			
-			float a = 1.0f;
-			Color c = sablazo.gameObject.renderer.material.color;
-			c.a = a;
-			sablazo.gameObject.renderer.material.color = c;
+			Color color = sablazo.gameObject.renderer.material.color;
+			color.a = 1.0f;
+			sablazo.gameObject.renderer.material.color = color;
 			
-			float h = 1.0f;
-			Color g = brazos_espada_sablazo.gameObject.renderer.material.color;
-			g.a = h;
-			brazos_espada_sablazo.gameObject.renderer.material.color = g;
+			color = brazos_espada_sablazo.gameObject.renderer.material.color;
+			color.a = 1.0f;
+			brazos_espada_sablazo.gameObject.renderer.material.color = color;
 			
 			
 			sablazo.SetActive(true);
@@ -426,7 +409,7 @@ public class ControlNinja : MonoBehaviour
 			// the 0.1 s the Arma stays active.
 			StartCoroutine(ActivarBrazosEspadaEnfundada(0.3f));
 		}
-		else if (object.Equals(numero_arma_activa, 1))
+		else if (numero_arma_activa == 1)
 		{
 			// Weapon 1 spawns a shuriken from the pool. Weapon 4 spawns a kunai the same way and
 			// reuses the shuriken-throwing arms.
@@ -434,10 +417,9 @@ public class ControlNinja : MonoBehaviour
 
 			sound_espadazo.PlayOneShot(sound_espadazo.clip, 1);
 			
-			float a = 1.0f;
-			Color c = brazos_lanzar_shuriken.gameObject.renderer.material.color;
-			c.a = a;
-			brazos_lanzar_shuriken.gameObject.renderer.material.color = c;
+			Color color = brazos_lanzar_shuriken.gameObject.renderer.material.color;
+			color.a = 1.0f;
+			brazos_lanzar_shuriken.gameObject.renderer.material.color = color;
 
 			brazos_lanzar_shuriken.SetActive(true);
 			
@@ -445,26 +427,23 @@ public class ControlNinja : MonoBehaviour
 			brazos_espada_enfundada.SetActive(false);
 			StartCoroutine(ActivarBrazosEspadaEnfundada(0.2f));
 		}
-		else if (object.Equals(numero_arma_activa, 2))
+		else if (numero_arma_activa == 2)
 		{
 			if (tipo_de_ataque == 0)
 			{
 				sound_espadazo.PlayOneShot(sound_espadazo.clip, 1);
 				
-				float a = 1.0f;
-				Color c = array_brazos_lanza_ataque_0[0].gameObject.renderer.material.color;
-				c.a = a;
-				array_brazos_lanza_ataque_0[0].gameObject.renderer.material.color = c;
+				Color color = array_brazos_lanza_ataque_0[0].gameObject.renderer.material.color;
+				color.a = 1.0f;
+				array_brazos_lanza_ataque_0[0].gameObject.renderer.material.color = color;
 				
-				float h = 1.0f;
-				Color g = array_brazos_lanza_ataque_0[1].gameObject.renderer.material.color;
-				g.a = h;
-				array_brazos_lanza_ataque_0[1].gameObject.renderer.material.color = g;
+				color = array_brazos_lanza_ataque_0[1].gameObject.renderer.material.color;
+				color.a = 1.0f;
+				array_brazos_lanza_ataque_0[1].gameObject.renderer.material.color = color;
 
-				float b = 1.0f;
-				Color d = array_brazos_lanza_ataque_0[2].gameObject.renderer.material.color;
-				d.a = b;
-				array_brazos_lanza_ataque_0[2].gameObject.renderer.material.color = d;
+				color = array_brazos_lanza_ataque_0[2].gameObject.renderer.material.color;
+				color.a = 1.0f;
+				array_brazos_lanza_ataque_0[2].gameObject.renderer.material.color = color;
 
 				// The int overload of Random.Range excludes its upper bound, so the index is 0, 1
 				// or 2. This matches the three entries the array must hold.
@@ -483,10 +462,9 @@ public class ControlNinja : MonoBehaviour
 			{
 				sound_espadazo.PlayOneShot(sound_espadazo.clip, 1);
 				
-				float a = 1.0f;
-				Color c = brazos_lanza_ataque_1.gameObject.renderer.material.color;
-				c.a = a;
-				brazos_lanza_ataque_1.gameObject.renderer.material.color = c;
+				Color color = brazos_lanza_ataque_1.gameObject.renderer.material.color;
+				color.a = 1.0f;
+				brazos_lanza_ataque_1.gameObject.renderer.material.color = color;
 				
 
 				brazos_lanza_ataque_1.SetActive(true);
@@ -496,26 +474,23 @@ public class ControlNinja : MonoBehaviour
 				StartCoroutine(ActivarBrazosLanza(0.3f));
 			}
 		}
-		else if (object.Equals(numero_arma_activa, 3))
+		else if (numero_arma_activa == 3)
 		{
 			if (tipo_de_ataque == 0)
 			{
 				sound_espadazo.PlayOneShot(sound_espadazo.clip, 1);
 				
-				float a = 1.0f;
-				Color c = array_brazos_baculo_ataque_0[0].gameObject.renderer.material.color;
-				c.a = a;
-				array_brazos_baculo_ataque_0[0].gameObject.renderer.material.color = c;
+				Color color = array_brazos_baculo_ataque_0[0].gameObject.renderer.material.color;
+				color.a = 1.0f;
+				array_brazos_baculo_ataque_0[0].gameObject.renderer.material.color = color;
 				
-				float h = 1.0f;
-				Color g = array_brazos_baculo_ataque_0[1].gameObject.renderer.material.color;
-				g.a = h;
-				array_brazos_baculo_ataque_0[1].gameObject.renderer.material.color = g;
+				color = array_brazos_baculo_ataque_0[1].gameObject.renderer.material.color;
+				color.a = 1.0f;
+				array_brazos_baculo_ataque_0[1].gameObject.renderer.material.color = color;
 
-				float b = 1.0f;
-				Color d = array_brazos_baculo_ataque_0[2].gameObject.renderer.material.color;
-				d.a = b;
-				array_brazos_baculo_ataque_0[2].gameObject.renderer.material.color = d;
+				color = array_brazos_baculo_ataque_0[2].gameObject.renderer.material.color;
+				color.a = 1.0f;
+				array_brazos_baculo_ataque_0[2].gameObject.renderer.material.color = color;
 				
 				indice_brazos_baculo_ataque_activa = Random.Range(0, 3);
 				array_brazos_baculo_ataque_0[indice_brazos_baculo_ataque_activa].SetActive(true);
@@ -530,10 +505,9 @@ public class ControlNinja : MonoBehaviour
 			{
 				sound_espadazo.PlayOneShot(sound_espadazo.clip, 1);
 				
-				float a = 1.0f;
-				Color c = brazos_baculo_ataque_1.gameObject.renderer.material.color;
-				c.a = a;
-				brazos_baculo_ataque_1.gameObject.renderer.material.color = c;
+				Color color = brazos_baculo_ataque_1.gameObject.renderer.material.color;
+				color.a = 1.0f;
+				brazos_baculo_ataque_1.gameObject.renderer.material.color = color;
 				
 				
 				brazos_baculo_ataque_1.SetActive(true);
@@ -543,16 +517,15 @@ public class ControlNinja : MonoBehaviour
 				StartCoroutine(ActivarBrazosBaculo(0.3f));
 			}
 		}
-		else if (object.Equals(numero_arma_activa, 4))
+		else if (numero_arma_activa == 4)
 		{
 			script_pool_manager.ActivarKunai(gameObject);
 			
 			sound_espadazo.PlayOneShot(sound_espadazo.clip, 1);
 			
-			float a = 1.0f;
-			Color c = brazos_lanzar_shuriken.gameObject.renderer.material.color;
-			c.a = a;
-			brazos_lanzar_shuriken.gameObject.renderer.material.color = c;
+			Color color = brazos_lanzar_shuriken.gameObject.renderer.material.color;
+			color.a = 1.0f;
+			brazos_lanzar_shuriken.gameObject.renderer.material.color = color;
 			
 			brazos_lanzar_shuriken.SetActive(true);
 			
@@ -662,8 +635,6 @@ public class ControlNinja : MonoBehaviour
 	/// </summary>
 	public void ControlPC ()
 	{
-		bool valor_comparado = true;
-		
 		if (controller.isGrounded)
 		{
 			direccion.y = 0;
@@ -683,10 +654,9 @@ public class ControlNinja : MonoBehaviour
 		}
 		else if (!controller.isGrounded)
 		{
-			if (Input.GetButtonDown("Jump") && doble_salto_permitido == valor_comparado)
+			if (Input.GetButtonDown("Jump") && doble_salto_permitido)
 			{
 				doble_salto_permitido = false;
-				direccion.y = 0;
 				direccion.y = velocidad_salto;
 
 				sound_salto.PlayOneShot(sound_salto.clip, 1);
@@ -738,8 +708,6 @@ public class ControlNinja : MonoBehaviour
 	/// </summary>
 	public void ControlTouch ()
 	{
-		bool valor_comparado = true;
-		
 		// A jump started on the ground keeps its jump pose even after the finger lifts. The flag
 		// is only cleared on landing.
 		if (Input.touchCount==0 && !boton_SALTO_pulsado)
@@ -864,13 +832,12 @@ public class ControlNinja : MonoBehaviour
 		    	
 		    	// Only one air jump per ground jump, because the flag is cleared at once. The new
 		    	// vertical speed replaces any fall speed rather than adding to it.
-		    	if (imagen_boton_SALTO.HitTest(Input.GetTouch(c).position) && doble_salto_permitido == valor_comparado)
+		    	if (imagen_boton_SALTO.HitTest(Input.GetTouch(c).position) && doble_salto_permitido)
 		    	{
 		    		if (Input.GetTouch(c).phase == TouchPhase.Began)
 		    		{
 						doble_salto_permitido = false;
 						
-						eje_y = 0;
 						eje_y = velocidad_salto;
 						direccion.y = eje_y;
 		    			

@@ -33,9 +33,6 @@ public class BarraMenu : MonoBehaviour {
 	public void Update(){
 		
 	
-		// chk is always true, so each comparison below only checks whether that flag is set.
-		bool chk=true;											// Determinar el uso de este código en los dispositivos móviles iOS y Android
-		
 		foreach(Touch finger in Input.touches){				
 			
 			switch(finger.phase){								// Se evalúa cada dedo en contacto con la pantalla
@@ -87,23 +84,23 @@ public class BarraMenu : MonoBehaviour {
 		// in this order acts.
 		if(Input.touchCount==0){
 			 					
-			if(boton_logros_pulsado==chk){						// Comprobar si se ha pulsado el boton logros	
+			if(boton_logros_pulsado){						// Comprobar si se ha pulsado el boton logros	
 				
 				StartCoroutine(CargarEscena("Escena_Logros"));	
 			
-			}else if(boton_options_pulsado==chk){				// Comprobar si se ha pulsado el boton opciones
+			}else if(boton_options_pulsado){				// Comprobar si se ha pulsado el boton opciones
 				
 				return;
 			
-			}else if(boton_menu_principal_pulsado==chk){		// Comprobar si se ha pulsado el boton menu principal
+			}else if(boton_menu_principal_pulsado){		// Comprobar si se ha pulsado el boton menu principal
 				
 				AccionesBotonMenuPrincipal();
 			
-			}else if(boton_atras_pulsado==chk){					// Comprobar si se ha pulsado el boton atrás			
+			}else if(boton_atras_pulsado){					// Comprobar si se ha pulsado el boton atrás			
 				
 				AccionesBotonAtras();
 			
-			}// Fin  if(boton_logros_pulsado==chk)
+			}// Fin  if(boton_logros_pulsado)
 				
 		}// Fin if(Input.touchCount==0)
 		

@@ -12,7 +12,7 @@ public class CreadorEntreplantas : MonoBehaviour
 
 	public GameObject padre_entreplantas;
 
-	private int cont = new int();
+	private int cont;
 
 	private int nivel;
 
@@ -35,22 +35,15 @@ public class CreadorEntreplantas : MonoBehaviour
 		array_entreplantas_validas_ordenado = new GameObject[100];
 		for (int cnt = 0; cnt < 199; cnt++)
 		{
-			float posicion;
-			posicion = default(float);
-			posicion = cnt * 3.6f;
-			GameObject entreplanta;
-			entreplanta = (GameObject)UnityEngine.Object.Instantiate(prefab_entreplanta, new Vector3(0f, posicion, 0f), Quaternion.identity);
-			EntreplantaManager entreplanta_manager;
-			entreplanta_manager = (EntreplantaManager)entreplanta.GetComponent(typeof(EntreplantaManager));
+			float posicion = cnt * 3.6f;
+			GameObject entreplanta = (GameObject)UnityEngine.Object.Instantiate(prefab_entreplanta, new Vector3(0f, posicion, 0f), Quaternion.identity);
+			EntreplantaManager entreplanta_manager = (EntreplantaManager)entreplanta.GetComponent(typeof(EntreplantaManager));
 			// Only centre floors get a level number starting at 1; side floors get -1 and are left
 			// out of the array.
-			if ((cont == 0) || (cont == 2))
+			if (cont == 0 || cont == 2)
 			{
-				float x;
-				x = 0;
-				Vector3 position;
-				position = entreplanta.transform.position;
-				position.x = x;
+				Vector3 position = entreplanta.transform.position;
+				position.x = 0;
 				entreplanta.transform.position = position;
 				entreplanta_manager.SetNivel(nivel);
 				array_entreplantas_validas_ordenado[nivel - 1] = entreplanta;
@@ -58,22 +51,16 @@ public class CreadorEntreplantas : MonoBehaviour
 			}
 			else if (cont == 1)
 			{
-				float x2;
-				x2 = -70;
-				Vector3 position2;
-				position2 = entreplanta.transform.position;
-				position2.x = x2;
-				entreplanta.transform.position = position2;
+				Vector3 position = entreplanta.transform.position;
+				position.x = -70;
+				entreplanta.transform.position = position;
 				entreplanta_manager.SetNivel(-1);
 			}
 			else if (cont == 3)
 			{
-				float x3;
-				x3 = 70;
-				Vector3 position3;
-				position3 = entreplanta.transform.position;
-				position3.x = x3;
-				entreplanta.transform.position = position3;
+				Vector3 position = entreplanta.transform.position;
+				position.x = 70;
+				entreplanta.transform.position = position;
 				entreplanta_manager.SetNivel(-1);
 			}
 			cont++;
@@ -82,12 +69,9 @@ public class CreadorEntreplantas : MonoBehaviour
 			{
 				cont = 0;
 			}
-			float z;
-			z = 6;
-			Vector3 position4;
-			position4 = entreplanta.transform.position;
-			position4.z = z;
-			entreplanta.transform.position = position4;
+			Vector3 position_z = entreplanta.transform.position;
+			position_z.z = 6;
+			entreplanta.transform.position = position_z;
 			entreplanta.name = "EntreplantaPlayer_" + cnt;
 			entreplanta.transform.parent = padre_entreplantas.transform;
 			// altura is 0.2 above the floor's base; floor 10 sits at y 36 with altura 36.2.

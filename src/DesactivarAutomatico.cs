@@ -11,9 +11,9 @@ public class DesactivarAutomatico : MonoBehaviour
 
 	public float Lifetime;
 
-	public bool infinito = new bool();
+	public bool infinito;
 
-	private float TiempoDesactivar = new float();
+	private float TiempoDesactivar;
 
 	private PoolManager script_pool_manager;
 
@@ -32,7 +32,7 @@ public class DesactivarAutomatico : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		if (((Time.time <= TiempoDesactivar)) || ((infinito)))
+		if (Time.time <= TiempoDesactivar || infinito)
 		{
 			return;
 		}
@@ -47,7 +47,7 @@ public class DesactivarAutomatico : MonoBehaviour
 	{
 		// Without a spawn point the object is destroyed; the rotation reset below still runs on it
 		// this frame.
-		if (((bool)PuntoRespawn))
+		if (PuntoRespawn)
 		{
 			transform.position = PuntoRespawn.position;
 			// Parenting back under the spawn point keeps pooled objects grouped for reuse.
@@ -57,24 +57,15 @@ public class DesactivarAutomatico : MonoBehaviour
 		{
 			UnityEngine.Object.Destroy(gameObject);
 		}
-		float rotation;
-		rotation = 0f;
-		Vector3 vector;
-		vector = transform.localEulerAngles;
-		vector.x = rotation;
-		transform.localEulerAngles = vector;
-		float rotation2;
-		rotation2 = 0f;
-		Vector3 vector2;
-		vector2 = transform.localEulerAngles;
-		vector2.y = rotation2;
-		transform.localEulerAngles = vector2;
-		float rotation3;
-		rotation3 = 0f;
-		Vector3 vector3;
-		vector3 = transform.localEulerAngles;
-		vector3.z = rotation3;
-		transform.localEulerAngles = vector3;
+		Vector3 angulos = transform.localEulerAngles;
+		angulos.x = 0f;
+		transform.localEulerAngles = angulos;
+		angulos = transform.localEulerAngles;
+		angulos.y = 0f;
+		transform.localEulerAngles = angulos;
+		angulos = transform.localEulerAngles;
+		angulos.z = 0f;
+		transform.localEulerAngles = angulos;
 		// Deactivating stops Update, so the lifetime check never runs again until reactivated.
 		gameObject.SetActive(false);
 	}

@@ -31,11 +31,11 @@ public class DojoManager : MonoBehaviour
         // GameObject.Find matches only active objects with this exact name and returns null
         // otherwise, which makes GetComponent throw here. An active object named PoolManager must
         // exist when Start runs.
-        script_pool_manager = ((PoolManager)(GameObject.Find("PoolManager").GetComponent(typeof(PoolManager))));
+        script_pool_manager = (PoolManager)GameObject.Find("PoolManager").GetComponent(typeof(PoolManager));
         // CreadorEntreplantas must sit on this same GameObject, and its array must already be
         // built when this Start runs. Start order between components is not fixed unless set in
         // Script Execution Order. From here on, index i is treated as the floor of level i+1.
-        array_entreplantas_validas_ordenado = ((CreadorEntreplantas)(GetComponent(typeof(CreadorEntreplantas)))).GetArrayEntreplantas();
+        array_entreplantas_validas_ordenado = ((CreadorEntreplantas)GetComponent(typeof(CreadorEntreplantas))).GetArrayEntreplantas();
         //Creamos los arrays con sus respectivos tamaños
         array_scripts_entreplantas = new EntreplantaManager[100] ;
         array_elementos_entreplantas = new GameObject[100] ;
@@ -47,7 +47,7 @@ public class DojoManager : MonoBehaviour
         {
             // GetComponent returns null when the floor lacks EntreplantaManager, and the next line
             // would then throw. Every floor has to carry one.
-            array_scripts_entreplantas[i] = ((EntreplantaManager)(array_entreplantas_validas_ordenado[i].GetComponent(typeof(EntreplantaManager))));
+            array_scripts_entreplantas[i] = (EntreplantaManager)array_entreplantas_validas_ordenado[i].GetComponent(typeof(EntreplantaManager));
             //Los elementos de las entreplantas
             array_elementos_entreplantas[i] = array_scripts_entreplantas[i].GetElementosEntreplanta();
         }

@@ -47,14 +47,12 @@ public class EscenaLogros : MonoBehaviour {
 	//Update is called once per frame
 	public virtual void Update () {
 		
-		bool PulsadoBotonAtras = true;
-		
 		for (int i = 0; i < Input.touchCount; i++) {
 			if (Input.GetTouch(i).phase == TouchPhase.Began){
 				input_position = Input.GetTouch(i).position;
 				// Only touches that begin on the button arm it; the scene loads when all fingers
 				// are lifted.
-				if (boton_atras.HitTest((Vector3)input_position)){
+				if (boton_atras.HitTest(input_position)){
 					boton_atras_pulsado = true;
 				}
 			}  
@@ -62,7 +60,7 @@ public class EscenaLogros : MonoBehaviour {
 
 		//Fijo que el touch este levantado examinando el numero de touches
 		if(Input.touchCount == 0){
-			if (boton_atras_pulsado == PulsadoBotonAtras){
+			if (boton_atras_pulsado){
 				// Called every frame once armed; cargando_escena makes only the first call load
 				// the scene.
 				StartCoroutine(CargarEscena("Escena_Intermedia_Intersticial"));

@@ -32,7 +32,6 @@ public class EscenaResultadoPartida : MonoBehaviour
 
     public virtual void Update()
     {
-        var pulsado = true;
         for (int i = 0; i < Input.touchCount; i += 1)
             if (Input.GetTouch(i).phase == TouchPhase.Began)
             {
@@ -43,7 +42,7 @@ public class EscenaResultadoPartida : MonoBehaviour
 
         // The back button flag is never cleared, so every frame without touches starts the
         // coroutine again, and the cargando_escena guard keeps it to one load.
-        if (Input.touchCount == 0 && boton_atras_pulsado == pulsado)
+        if (Input.touchCount == 0 && boton_atras_pulsado)
             StartCoroutine(CargarEscena("Escena_Intermedia_Intersticial"));
     }
 

@@ -48,7 +48,7 @@ public class Escena_Intro : MonoBehaviour
         GUI.skin = MiSkin;
         // The returned rect is stored back, so any move or resize the window reports is kept
         // between frames.
-        window_rect = GUILayout.Window(0, window_rect, new GUI.WindowFunction(this.DoMyWindow), string.Empty);
+        window_rect = GUILayout.Window(0, window_rect, DoMyWindow, string.Empty);
     }
 
     public virtual void DoMyWindow(int windowID)

@@ -13,11 +13,11 @@ public class FinalPartida : MonoBehaviour
 
 	public GameObject camara_principal;
 
-	public float velocidad = new float();
+	public float velocidad;
 
-	private bool abrir_paredes = new bool();
+	private bool abrir_paredes;
 
-	private bool abriendo_paredes = new bool();
+	private bool abriendo_paredes;
 
 	public GameObject gui_fin_partida;
 
@@ -31,7 +31,7 @@ public class FinalPartida : MonoBehaviour
 
 	private GameLogic script_game_logic;
 
-	private float smooth = new float();
+	private float smooth;
 
 	public FinalPartida()
 	{

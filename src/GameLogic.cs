@@ -7,7 +7,7 @@ public class GameLogic : MonoBehaviour
 {
 	private ControlNinja script_control_player;
 
-	private bool fin_juego = new bool();
+	private bool fin_juego;
 
 	private GUIPartida script_gui_partida;
 
@@ -23,12 +23,10 @@ public class GameLogic : MonoBehaviour
 		// Mutes the persistent menu music during play; it is disabled here, and MusicaFondo turns
 		// it back on when the flag returns to true.
 		VariablesGlobales.reproducir_musica_menus = false;
-		GameObject objeto_musica = null;
-		objeto_musica = GameObject.FindGameObjectWithTag("ObjetoMusicaFondo");
+		GameObject objeto_musica = GameObject.FindGameObjectWithTag("ObjetoMusicaFondo");
 		if (objeto_musica)
 		{
-			AudioSource audio_fondo;
-			audio_fondo = (AudioSource)objeto_musica.GetComponent(typeof(AudioSource));
+			AudioSource audio_fondo = (AudioSource)objeto_musica.GetComponent(typeof(AudioSource));
 			audio_fondo.enabled = false;
 		}
 	}

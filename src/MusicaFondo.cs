@@ -13,8 +13,7 @@ public class MusicaFondo : MonoBehaviour
 	public virtual void Awake()
 	{
 		DontDestroyOnLoad(gameObject);
-		GameObject[] objetos_musica = null;
-		objetos_musica = GameObject.FindGameObjectsWithTag("ObjetoMusicaFondo");
+		GameObject[] objetos_musica = GameObject.FindGameObjectsWithTag("ObjetoMusicaFondo");
 		if (objetos_musica.Length > 1)
 		{
 			UnityEngine.Object.Destroy(gameObject);
@@ -27,9 +26,7 @@ public class MusicaFondo : MonoBehaviour
 	public virtual void Update()
 	{
 		// Music is muted rather than stopped, so playback position carries on while it is silent.
-		bool si;
-		si = true;
-		if (VariablesGlobales.reproducir_musica_menus == si)
+		if (VariablesGlobales.reproducir_musica_menus)
 		{
 			if (!sound_source.enabled)
 			{

@@ -53,7 +53,7 @@ using UnityEngine;
 		{
 			timeleft = updateInterval;
 		
-			Frames = ""+ (accum/frames).ToString("f2");
+			Frames = (accum/frames).ToString("f2");
 		
 			accum = 0;
 			frames = 0;
